@@ -1,5 +1,4 @@
 using System;
-using Brimerel.MethodEditor.Link.ObjectModel.Templates;
 using Brimerel.MethodEditor.Link.Toolbox;
 
 namespace Brimerel.MethodEditor.Link

@@ -30,9 +30,8 @@ namespace Brimerel.MethodEditor.Link.Data
         /// <summary>
         /// The entry carried by this event.
         /// </summary>
-        private Cfr21Entry Entry
+        public Cfr21Entry Entry
         {
-            // This getter is private, so code outside this class cannot reach the entry.
             get { return m_cfr21; }
         }
         #endregion access
