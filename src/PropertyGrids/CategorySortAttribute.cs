@@ -18,7 +18,7 @@ namespace Brimerel.MethodEditor.Link.PropertyGrids
         /// Both list texts start empty so the getters never return null before a value is set.
         /// </summary>
         private string m_sortList = "";
-        private string m_preperCollapsedList = "";
+        private string m_preferCollapsedList = "";
         private Dictionary<string, int> m_map = new Dictionary<string, int>();
         /// <summary>
         /// This list is the inverse of m_map: m_mapBack[m_map[name]] == name for every stored
@@ -90,13 +90,13 @@ namespace Brimerel.MethodEditor.Link.PropertyGrids
         {
             // The getter returns only the text of the last assignment, while the set keeps every
             // name added by earlier assignments.
-            get { return m_preperCollapsedList; }
+            get { return m_preferCollapsedList; }
             set
             {
-                m_preperCollapsedList = value;
+                m_preferCollapsedList = value;
                 // A null value throws here after the field has been assigned, so the getter then
                 // returns null.
-                var categoryList = m_preperCollapsedList.Split(new char[] { '\n', ',', ';' });
+                var categoryList = m_preferCollapsedList.Split(new char[] { '\n', ',', ';' });
                 foreach (var catItem in categoryList)
                 {
                     var trimmedCategory = catItem.Trim();
