@@ -39,7 +39,7 @@ namespace Brimerel.MethodEditor.Link
         string UserName { get; set; }
         
         /// <summary>
-        /// Invoke {@link #LayoutNeeded} for listeners approach.
+        /// Invoke <see cref="LayoutNeeded"/> for listeners approach.
         /// </summary>
         void FireLayoutNeeded();
 
