@@ -53,7 +53,7 @@ namespace Brimerel.MethodEditor.Link.Data
             /// <summary>
             /// Alias for <see cref="Modified"/>. No difference! Needed to line up.
             /// </summary>
-            Cfr21 = 1,
+            Cfr21 = Modified,
 
             /// <summary>
             /// Some elements have been removed from the method.
